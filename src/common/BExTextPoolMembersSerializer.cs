@@ -27,12 +27,12 @@ namespace com.sap.bi.et.common
         }
 
         /// <summary>
-        /// Reports every reader as readable; a root other than MEMBERS throws during Deserialize
-        /// instead.
+        /// Tells whether the reader stands at a MEMBERS element in the empty namespace, the only
+        /// root that Read5_MEMBERS accepts.
         /// </summary>
         override public bool CanDeserialize(XmlReader xmlReader)
         {
-           return true;
+           return xmlReader.IsStartElement("MEMBERS", "");
         }
 
         override protected void Serialize(Object objectToSerialize, XmlSerializationWriter writer)
