@@ -59,9 +59,6 @@ namespace com.sap.bi.et.common {
             catch (System.Security.SecurityException) {
                 throw this.CreateCtorHasSecurityException("MEMBERS");
             }
-            BExDeSerHelpers.TextEntry[] a_0 = ((BExDeSerHelpers.TextEntry[])(null));
-            int ca_0 = 0;
-            bool[] paresCalculados = new bool[1];
             // Any attribute other than an xmlns declaration is reported as unknown, then the
             // reader returns to the element.
             while (this.Reader.MoveToNextAttribute()) {
@@ -148,7 +145,7 @@ namespace com.sap.bi.et.common {
             BExDeSerHelpers.TextEntry o;
             o = new BExDeSerHelpers.TextEntry();
             // One flag each for K, T and D, so only the first occurrence of each is read.
-            bool[] paresCalculados1 = new bool[3];
+            bool[] fieldsRead = new bool[3];
             while (this.Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(this.Reader.Name)) {
                     this.UnknownNode(((object)(o)));
@@ -165,19 +162,19 @@ namespace com.sap.bi.et.common {
                 if (this.Reader.NodeType == System.Xml.XmlNodeType.Element) {
                     // Children may come in any order; each is matched by name rather than
                     // position.
-                    if (!paresCalculados1[0] && ((object)(this.Reader.LocalName) == (object)(this.id6_K) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                    if (!fieldsRead[0] && ((object)(this.Reader.LocalName) == (object)(this.id6_K) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
                         o.Key = this.Reader.ReadElementString();
-                        paresCalculados1[0] = true;
+                        fieldsRead[0] = true;
                     }
                     else
-                        if (!paresCalculados1[1] && ((object)(this.Reader.LocalName) == (object)(this.id7_T) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                        if (!fieldsRead[1] && ((object)(this.Reader.LocalName) == (object)(this.id7_T) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
                             o.Text = this.Reader.ReadElementString();
-                            paresCalculados1[1] = true;
+                            fieldsRead[1] = true;
                         }
                         else
-                            if (!paresCalculados1[2] && ((object)(this.Reader.LocalName) == (object)(this.id8_D) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                            if (!fieldsRead[2] && ((object)(this.Reader.LocalName) == (object)(this.id8_D) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
                                 o.DocuExist = this.Reader.ReadElementString();
-                                paresCalculados1[2] = true;
+                                fieldsRead[2] = true;
                             }
                             else
                                 this.UnknownNode(((object)(o)));
@@ -248,7 +245,6 @@ namespace com.sap.bi.et.common {
             // elements are only reported.
             object o;
             o = new object();
-            bool[] paresCalculados2 = new bool[0];
             while (this.Reader.MoveToNextAttribute()) {
                 if (!this.IsXmlnsAttribute(this.Reader.Name)) {
                     this.UnknownNode(((object)(o)));
