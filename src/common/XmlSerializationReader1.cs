@@ -42,7 +42,7 @@ namespace com.sap.bi.et.common {
             if (checkType) {
                 // The empty branch is the accepted case; only a mismatched xsi:type falls through
                 // to the throw.
-                if (xsiType == null || ((object)((object)(xsiType.Name)) == (object)((object)(this.id1_MEMBERS)) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (xsiType == null || ((object)(xsiType.Name) == (object)(this.id1_MEMBERS) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
                 }
                 else
                     throw this.CreateUnknownTypeException(xsiType);
@@ -137,7 +137,7 @@ namespace com.sap.bi.et.common {
             }
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             if (checkType) {
-                if (xsiType == null || ((object)((object)(xsiType.Name)) == (object)((object)(this.id5_TextEntry)) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (xsiType == null || ((object)(xsiType.Name) == (object)(this.id5_TextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
                 }
                 else
                     throw this.CreateUnknownTypeException(xsiType);
@@ -200,15 +200,15 @@ namespace com.sap.bi.et.common {
                 if (xsiType == null) {
                     return this.ReadTypedPrimitive(new System.Xml.XmlQualifiedName("anyType", "http://www.w3.org/2001/XMLSchema"));
                 }
-                if (((object)((object)(xsiType.Name)) == (object)((object)(this.id1_MEMBERS)) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (((object)(xsiType.Name) == (object)(this.id1_MEMBERS) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
                     return this.Read1_MEMBERS(false);
                 }
-                if (((object)((object)(xsiType.Name)) == (object)((object)(this.id5_TextEntry)) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (((object)(xsiType.Name) == (object)(this.id5_TextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
                     return this.Read2_TextEntry(isNullable, false);
                 }
                 // An ArrayOfTextEntry element is read directly as a TextEntry array with the same
                 // E items and trimming as in Read1_MEMBERS.
-                if (((object)((object)(xsiType.Name)) == (object)((object)(this.id9_ArrayOfTextEntry)) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (((object)(xsiType.Name) == (object)(this.id9_ArrayOfTextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
                     BExDeSerHelpers.TextEntry[] a = null;
                     if (!this.ReadNull()) {
                         BExDeSerHelpers.TextEntry[] z_0_0 = null;
@@ -291,7 +291,7 @@ namespace com.sap.bi.et.common {
             else {
                 this.UnknownNode(((object)(null)));
             }
-            return ((object)(o));
+            return o;
         }
         
         protected override void InitIDs() {

@@ -68,7 +68,7 @@ namespace com.sap.bi.et.common {
         }
         
         private void Write3_Object(string n, string ns, object o, bool isNullable, bool needType) {
-            if ((((object)(o)) == null)) {
+            if ((o == null)) {
                 if (isNullable) {
                     this.WriteNullTagLiteral(n, ns);
                 }
