@@ -11,7 +11,7 @@ namespace com.sap.bi.et.common {
     /// </summary>
     public class XmlSerializationReader1 : System.Xml.Serialization.XmlSerializationReader {
         
-        private string id2_Item;
+        private string id2_EmptyNamespace;
         
         private string id7_T;
         
@@ -42,7 +42,7 @@ namespace com.sap.bi.et.common {
             if (checkType) {
                 // The empty branch is the accepted case; only a mismatched xsi:type falls through
                 // to the throw.
-                if (xsiType == null || ((object)(xsiType.Name) == (object)(this.id1_MEMBERS) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (xsiType == null || ((object)(xsiType.Name) == (object)(this.id1_MEMBERS) && (object)(xsiType.Namespace) == (object)(this.id2_EmptyNamespace))) {
                 }
                 else
                     throw this.CreateUnknownTypeException(xsiType);
@@ -79,7 +79,7 @@ namespace com.sap.bi.et.common {
             // the loop would spin on the same node.
             while (this.Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                 if (this.Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                    if (((object)(this.Reader.LocalName) == (object)(this.id3_A) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                    if (((object)(this.Reader.LocalName) == (object)(this.id3_A) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_EmptyNamespace))) {
                         // An A element marked xsi:nil leaves TextEntries unset; an empty A element
                         // gives a zero-length array instead of null.
                         if (!this.ReadNull()) {
@@ -93,7 +93,7 @@ namespace com.sap.bi.et.common {
                                 this.Reader.MoveToContent();
                                 while (this.Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                                     if (this.Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                                        if (((object)(this.Reader.LocalName) == (object)(this.id4_E) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                                        if (((object)(this.Reader.LocalName) == (object)(this.id4_E) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_EmptyNamespace))) {
                                             // EnsureArrayIndex grows the buffer as needed, so its
                                             // length may exceed the count until ShrinkArray trims
                                             // it to ca_0_0_0 entries.
@@ -137,7 +137,7 @@ namespace com.sap.bi.et.common {
             }
             System.Xml.XmlQualifiedName xsiType = checkType ? this.GetXsiType() : null;
             if (checkType) {
-                if (xsiType == null || ((object)(xsiType.Name) == (object)(this.id5_TextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (xsiType == null || ((object)(xsiType.Name) == (object)(this.id5_TextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_EmptyNamespace))) {
                 }
                 else
                     throw this.CreateUnknownTypeException(xsiType);
@@ -162,17 +162,17 @@ namespace com.sap.bi.et.common {
                 if (this.Reader.NodeType == System.Xml.XmlNodeType.Element) {
                     // Children may come in any order; each is matched by name rather than
                     // position.
-                    if (!fieldsRead[0] && ((object)(this.Reader.LocalName) == (object)(this.id6_K) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                    if (!fieldsRead[0] && ((object)(this.Reader.LocalName) == (object)(this.id6_K) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_EmptyNamespace))) {
                         o.Key = this.Reader.ReadElementString();
                         fieldsRead[0] = true;
                     }
                     else
-                        if (!fieldsRead[1] && ((object)(this.Reader.LocalName) == (object)(this.id7_T) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                        if (!fieldsRead[1] && ((object)(this.Reader.LocalName) == (object)(this.id7_T) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_EmptyNamespace))) {
                             o.Text = this.Reader.ReadElementString();
                             fieldsRead[1] = true;
                         }
                         else
-                            if (!fieldsRead[2] && ((object)(this.Reader.LocalName) == (object)(this.id8_D) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                            if (!fieldsRead[2] && ((object)(this.Reader.LocalName) == (object)(this.id8_D) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_EmptyNamespace))) {
                                 o.DocuExist = this.Reader.ReadElementString();
                                 fieldsRead[2] = true;
                             }
@@ -200,15 +200,15 @@ namespace com.sap.bi.et.common {
                 if (xsiType == null) {
                     return this.ReadTypedPrimitive(new System.Xml.XmlQualifiedName("anyType", "http://www.w3.org/2001/XMLSchema"));
                 }
-                if (((object)(xsiType.Name) == (object)(this.id1_MEMBERS) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (((object)(xsiType.Name) == (object)(this.id1_MEMBERS) && (object)(xsiType.Namespace) == (object)(this.id2_EmptyNamespace))) {
                     return this.Read1_MEMBERS(false);
                 }
-                if (((object)(xsiType.Name) == (object)(this.id5_TextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (((object)(xsiType.Name) == (object)(this.id5_TextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_EmptyNamespace))) {
                     return this.Read2_TextEntry(isNullable, false);
                 }
                 // An ArrayOfTextEntry element is read directly as a TextEntry array with the same
                 // E items and trimming as in Read1_MEMBERS.
-                if (((object)(xsiType.Name) == (object)(this.id9_ArrayOfTextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_Item))) {
+                if (((object)(xsiType.Name) == (object)(this.id9_ArrayOfTextEntry) && (object)(xsiType.Namespace) == (object)(this.id2_EmptyNamespace))) {
                     BExDeSerHelpers.TextEntry[] a = null;
                     if (!this.ReadNull()) {
                         BExDeSerHelpers.TextEntry[] z_0_0 = null;
@@ -221,7 +221,7 @@ namespace com.sap.bi.et.common {
                             this.Reader.MoveToContent();
                             while (this.Reader.NodeType != System.Xml.XmlNodeType.EndElement) {
                                 if (this.Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                                    if (((object)(this.Reader.LocalName) == (object)(this.id4_E) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                                    if (((object)(this.Reader.LocalName) == (object)(this.id4_E) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_EmptyNamespace))) {
                                         z_0_0 = ((BExDeSerHelpers.TextEntry[])(this.EnsureArrayIndex(((System.Array)(z_0_0)), cz_0_0, typeof(BExDeSerHelpers.TextEntry))));
                                         z_0_0[cz_0_0++] = this.Read2_TextEntry(true, true);
                                     }
@@ -281,7 +281,7 @@ namespace com.sap.bi.et.common {
             o = null;
             this.Reader.MoveToContent();
             if (this.Reader.NodeType == System.Xml.XmlNodeType.Element) {
-                if (((object)(this.Reader.LocalName) == (object)(this.id1_MEMBERS) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item))) {
+                if (((object)(this.Reader.LocalName) == (object)(this.id1_MEMBERS) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_EmptyNamespace))) {
                     o = this.Read1_MEMBERS(true);
                 }
                 else {
@@ -297,7 +297,7 @@ namespace com.sap.bi.et.common {
         protected override void InitIDs() {
             // The empty namespace is atomized as well so namespace checks can compare by
             // reference.
-            this.id2_Item = this.Reader.NameTable.Add("");
+            this.id2_EmptyNamespace = this.Reader.NameTable.Add("");
             this.id7_T = this.Reader.NameTable.Add("T");
             this.id6_K = this.Reader.NameTable.Add("K");
             this.id9_ArrayOfTextEntry = this.Reader.NameTable.Add("ArrayOfTextEntry");
