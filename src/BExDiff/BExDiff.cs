@@ -1,5 +1,3 @@
-using System;
-
 namespace com.sap.bi.et.BExDiff
 {
     using System;
